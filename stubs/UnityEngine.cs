@@ -52,7 +52,10 @@ public class Collision : Collider
 {
 }
 
-public enum ForceMode { Impulse }
+public enum ForceMode
+{
+    Impulse
+}
 
 public class Rigidbody : Component
 {
@@ -60,7 +63,12 @@ public class Rigidbody : Component
     public void AddForce(Vector3 force, ForceMode mode) => velocity += force;
 }
 
-public enum KeyCode { Space, A, D }
+public enum KeyCode
+{
+    Space,
+    A,
+    D
+}
 
 public static class Input
 {
