@@ -54,7 +54,8 @@ public class Game
 
     static void Main()
     {
-        for (var game = new Game(); Console.ReadLine() is string line;)
+        var game = new Game();
+        while (Console.ReadLine() is string line)
         {
             game.Play(line);
         }
